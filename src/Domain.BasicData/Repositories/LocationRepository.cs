@@ -40,7 +40,7 @@ namespace Domain.BasicData.Repositories
         }
         public IList<Location> GetLocationsAccess(List<int> locationCodes)
         {
-            return _repository.GetAll().Where(p => locationCodes.Contains((int)p.LocationCode) && p.Closed == false).ToList();
+            return _repository.GetAll().Where(p => locationCodes.Contains(p.LocationCode) && p.Closed == false).ToList();
         }
     }
 }

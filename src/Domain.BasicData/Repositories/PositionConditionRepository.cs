@@ -35,14 +35,11 @@ namespace Domain.BasicData.Repositories
         }
         public List<int> GetConditionCategoryForPosition(string positionCode)
         {
-            var Listconditions = _repository.GetAll().Where(p => p.PositionCode == positionCode).Select(p => p.ConditionCode).ToList();
-            return Listconditions;
+            return _repository.GetAll().Where(p => p.PositionCode == positionCode).Select(p => p.ConditionCode).ToList();
         }
         public List<int> GetConditionCodeList(string positionCode)
         {
-
-            var Listconditions = _repository.GetAllIncluding(p => p.Condition).Where(p => p.PositionCode == positionCode).Select(s => s.ConditionCode).ToList();
-            return Listconditions;
+            return _repository.GetAllIncluding(p => p.Condition).Where(p => p.PositionCode == positionCode).Select(s => s.ConditionCode).ToList();
         }
     }
 }
