@@ -37,9 +37,9 @@ namespace Domain.BasicData.Repositories
         {
             return _repository.GetAllIncluding(p => p.Country).Where(p => p.CountryCode == countryCode).ToList();
         }
-        public IList<City> GetAll(int id)
+        public IList<City> GetAll(int countryCode)
         {
-            return _repository.GetAll().Where(p => p.CountryCode == id).ToList();
+            return _repository.GetAll().Where(p => p.CountryCode == countryCode).ToList();
         }
 
         public IList<City> GetAll()

@@ -10,6 +10,6 @@ namespace Domain.BasicData.Repositories
         City GetById(TKey id);
         IList<City> GetAll();
         IList<City> GetAllCitiesByCountryCode(int countryCode);
-        IList<City> GetAll(int id);
+        IList<City> GetAll(int countryCode);
     }
 }

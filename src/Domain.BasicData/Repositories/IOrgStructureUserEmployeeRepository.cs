@@ -5,11 +5,11 @@ using SSTArchitectureBase.Domain.Services;
 // ReSharper disable once CheckNamespace
 namespace Domain.BasicData.Repositories
 {
-    public interface IOrgStructureUserEmployeeRepository<OrgStructureUsereEmployee, in TKey> : IDomainRepository<OrgStructureUsereEmployee, TKey>
+    public interface IOrgStructureUserEmployeeRepository<OrgStructureUserEmployee, in TKey> : IDomainRepository<OrgStructureUserEmployee, TKey>
     {
         IList<int> GetAllOrganizationStructureCodeByUserId(int userId);
-        IList<OrgStructureUsereEmployee> GetAllByUserId(int userId);
-        void AddList(List<OrgStructureUsereEmployee> orgStructureUserEmployeeList);
+        IList<OrgStructureUserEmployee> GetAllByUserId(int userId);
+        void AddList(List<OrgStructureUserEmployee> orgStructureUserEmployeeList);
         void RemoveRange(int userId);
     }
 }

@@ -9,7 +9,7 @@ namespace Domain.BasicData.Repositories
     {
         List<OrganizationStructureAndGroups> GetAll(int organizationStructureId);
         List<OrganizationStructureAndGroups> GetAll();
-        void AddRange( List<OrganizationStructureAndGroups> entity);
+        void AddRange( List<OrganizationStructureAndGroups> entities);
         void RemoveRange(int organizationStructureId);
 
         List<int> GetOrganizationStructureIdz(int groupId);

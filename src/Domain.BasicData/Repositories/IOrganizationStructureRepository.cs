@@ -15,6 +15,6 @@ namespace Domain.BasicData.Repositories
 
         OrganizationStructure GetOrgStructureBase();
 
-        void AddRange(List<OrganizationStructure> entity);
+        void AddRange(List<OrganizationStructure> entities);
     }
 }

@@ -18,9 +18,9 @@ namespace Domain.BasicData.Repositories
             _repository.Insert(entity);
         }
 
-        public void AddList(List<OrgStructureUserEmployee> entity)
+        public void AddList(List<OrgStructureUserEmployee> orgStructureUserEmployeeList)
         {
-            _repository.Insert(entity);
+            _repository.Insert(orgStructureUserEmployeeList);
         }
 
         public void Edit(OrgStructureUserEmployee entity)

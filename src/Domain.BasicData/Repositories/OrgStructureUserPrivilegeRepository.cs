@@ -18,9 +18,9 @@ namespace Domain.BasicData.Repositories
             _repository.Insert(entity);
         }
         
-        public void AddList(List<OrgStructureUserPrivilege> entity)
+        public void AddList(List<OrgStructureUserPrivilege> orgStructureUserPrivilegeList)
         {
-            _repository.Insert(entity);
+            _repository.Insert(orgStructureUserPrivilegeList);
         }
 
         public void Edit(OrgStructureUserPrivilege entity)

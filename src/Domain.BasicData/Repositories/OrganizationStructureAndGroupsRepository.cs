@@ -17,9 +17,9 @@ namespace Domain.BasicData.Repositories
             _repository.Insert(entity);
         }
 
-        public void AddRange(List<OrganizationStructureAndGroups> entity)
+        public void AddRange(List<OrganizationStructureAndGroups> entities)
         {
-            _repository.Insert(entity);
+            _repository.Insert(entities);
         }
 
         public void Edit(OrganizationStructureAndGroups entity)

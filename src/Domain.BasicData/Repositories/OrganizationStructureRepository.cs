@@ -20,9 +20,9 @@ namespace Domain.BasicData.Repositories
             _repository.Insert(entity);
         }
 
-        public void AddRange(List<OrganizationStructure> entity)
+        public void AddRange(List<OrganizationStructure> entities)
         {
-            _repository.Insert(entity);
+            _repository.Insert(entities);
         }
 
         public void Edit(OrganizationStructure entity)
